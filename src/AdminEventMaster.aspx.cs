@@ -42,6 +42,7 @@ public partial class Admin_AdminGalleryMaster : System.Web.UI.Page, IEventsDetai
     {
         GrdEvent.DataSource = dtEvents;
         GrdEvent.DataBind();
+        lblnorecord.Visible = dtEvents.Rows.Count == 0;
     }
 
     protected void UpdateEventDetails(object sender, EventArgs e)

@@ -1,0 +1,4 @@
+CREATE TABLE IF NOT EXISTS Events (
+    EventID serial PRIMARY KEY,
+    EventTitle varchar(200) NOT NULL
+);

@@ -1,0 +1,23 @@
+using AlravanMVP.View;
+using MVPClassLib.General;
+
+namespace AlravanMVP.Presenters
+{
+    public class EventDetailsPresenter
+    {
+        IEventsDetailsView _view;
+        DataAccess _dataAccess;
+
+        public EventDetailsPresenter(IEventsDetailsView view, DataAccess dataAccess, bool isFirstLoad)
+        {
+            _view = view;
+            _dataAccess = dataAccess;
+            if (isFirstLoad) LoadEvents();
+        }
+
+        void LoadEvents()
+        {
+            _view.dtEvents = _dataAccess.GetDataTable("SELECT EventID AS \"EventID\", EventTitle AS \"EventTitle\" FROM Events ORDER BY EventID");
+        }
+    }
+}

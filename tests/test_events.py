@@ -57,3 +57,11 @@ def test_title_opens_event_for_editing():
     answer = post_back(session, page, __EVENTTARGET=target)
     assert answer.status_code == 302
     assert answer.headers["Location"].endswith("AddEvents.aspx?EventID=2")
+
+
+def test_add_starts_new_event():
+    set_events(1)
+    session, page = open_page()
+    answer = post_back(session, page, **{"ctl00$btnAdd": "Add"})
+    assert answer.status_code == 302
+    assert answer.headers["Location"].endswith("AddEvents.aspx?EventID=0")

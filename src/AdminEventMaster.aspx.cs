@@ -53,6 +53,14 @@ public partial class Admin_AdminGalleryMaster : System.Web.UI.Page, IEventsDetai
         int EventId = Convert.ToInt32(lnkBtn.Attributes["EventID"].ToString());
         Response.Redirect("AddEvents.aspx?EventID=" + EventId);
     }
+
+    protected void DeleteEventDetails(object sender, ImageClickEventArgs e)
+    {
+        ImageButton imgBtn = (ImageButton)sender;
+        EventID = Convert.ToInt32(imgBtn.Attributes["BannerID"].ToString());
+        _EDP.DeleteEvent();
+        FillGrid();
+    }
    
     public bool AddButtonClicked()
     {

@@ -65,3 +65,12 @@ def test_add_starts_new_event():
     answer = post_back(session, page, **{"ctl00$btnAdd": "Add"})
     assert answer.status_code == 302
     assert answer.headers["Location"].endswith("AddEvents.aspx?EventID=0")
+
+
+def test_delete_removes_that_event():
+    set_events(3)
+    session, page = open_page()
+    button = re.findall(r'<input type="image" name="([^"]+)"', page)[1]
+    answer = post_back(session, page, **{button + ".x": "5", button + ".y": "5"})
+    assert titles(answer.text) == ["Event 1", "Event 3"]
+    assert titles(open_page()[1]) == ["Event 1", "Event 3"]

@@ -1,5 +1,6 @@
 using AlravanMVP.View;
 using MVPClassLib.General;
+using Npgsql;
 
 namespace AlravanMVP.Presenters
 {
@@ -18,6 +19,12 @@ namespace AlravanMVP.Presenters
         void LoadEvents()
         {
             _view.dtEvents = _dataAccess.GetDataTable("SELECT EventID AS \"EventID\", EventTitle AS \"EventTitle\" FROM Events ORDER BY EventID");
+        }
+
+        public void DeleteEvent()
+        {
+            _dataAccess.ExecuteNonQuery("DELETE FROM Events WHERE EventID = @EventID", new NpgsqlParameter("EventID", _view.EventID));
+            LoadEvents();
         }
     }
 }

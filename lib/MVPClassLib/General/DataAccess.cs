@@ -30,5 +30,19 @@ namespace MVPClassLib.General
             }
             return dt;
         }
+
+        /// <summary>
+        /// Runs a command with its parameters and returns the rows it touched
+        /// </summary>
+        public int ExecuteNonQuery(string query, params NpgsqlParameter[] parameters)
+        {
+            using (NpgsqlConnection con = new NpgsqlConnection(ConnectionString))
+            using (NpgsqlCommand cmd = new NpgsqlCommand(query, con))
+            {
+                cmd.Parameters.AddRange(parameters);
+                con.Open();
+                return cmd.ExecuteNonQuery();
+            }
+        }
     }
 }

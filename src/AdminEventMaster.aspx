@@ -9,7 +9,7 @@
         <asp:Label ID="lblnorecord" runat="server" Text="Sorry..!! No Records Found..!!" Visible="false" ForeColor="Red"></asp:Label>
         <br />
         <br />
-        <asp:GridView ID="GrdEvent" runat="server" CssClass="Gridview " Width="80%" AutoGenerateColumns="false" PageSize="10" AllowPaging="true">
+        <asp:GridView ID="GrdEvent" runat="server" CssClass="Gridview " Width="80%" AutoGenerateColumns="false" PageSize="10" AllowPaging="true" OnPageIndexChanging="GrdEvent_PageIndexChanging">
             <Columns>
                 <asp:TemplateField HeaderText="Delete" ItemStyle-Width="2%" ItemStyle-HorizontalAlign="Center">
                     <ItemTemplate>

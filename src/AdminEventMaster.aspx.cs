@@ -45,6 +45,12 @@ public partial class Admin_AdminGalleryMaster : System.Web.UI.Page, IEventsDetai
         lblnorecord.Visible = dtEvents.Rows.Count == 0;
     }
 
+    protected void GrdEvent_PageIndexChanging(object sender, GridViewPageEventArgs e)
+    {
+        GrdEvent.PageIndex = e.NewPageIndex;
+        FillGrid();
+    }
+
     protected void UpdateEventDetails(object sender, EventArgs e)
     {
         LinkButton lnkBtn = (LinkButton)sender;

@@ -74,3 +74,11 @@ def test_delete_removes_that_event():
     answer = post_back(session, page, **{button + ".x": "5", button + ".y": "5"})
     assert titles(answer.text) == ["Event 1", "Event 3"]
     assert titles(open_page()[1]) == ["Event 1", "Event 3"]
+
+
+def test_paging_shows_next_ten():
+    set_events(12)
+    session, page = open_page()
+    assert titles(page) == ["Event %d" % i for i in range(1, 11)]
+    answer = post_back(session, page, __EVENTTARGET="ctl00$ContentPlaceHolder1$GrdEvent", __EVENTARGUMENT="Page$2")
+    assert titles(answer.text) == ["Event 11", "Event 12"]

@@ -11,7 +11,7 @@ using AlravanMVP.View;
 using MVPClassLib.General;
 using System.Data.SqlClient;
 
-public partial class Admin_AdminGalleryMaster : System.Web.UI.Page, IEventsDetailsView
+public partial class Admin_AdminEventMaster : System.Web.UI.Page, IEventsDetailsView
 {
     private MVPClassLib.General.Message ErrMsg = new MVPClassLib.General.Message();
     EventDetailsPresenter _EDP;

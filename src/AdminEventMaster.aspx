@@ -13,7 +13,7 @@
             <Columns>
                 <asp:TemplateField HeaderText="Delete" ItemStyle-Width="2%" ItemStyle-HorizontalAlign="Center">
                     <ItemTemplate>
-                        <asp:ImageButton ID="imgbtn1" runat="server" ImageUrl="~/images/ico_delete.gif" ImageAlign="Middle" BannerID='<%# Eval("EventID") %>' OnClick="DeleteEventDetails" OnClientClick="return confirm('Are you sure to delete this Question?');" />
+                        <asp:ImageButton ID="imgbtn1" runat="server" ImageUrl="~/images/ico_delete.gif" ImageAlign="Middle" EventID='<%# Eval("EventID") %>' OnClick="DeleteEventDetails" OnClientClick="return confirm('Are you sure to delete this Question?');" />
                     </ItemTemplate>
                 </asp:TemplateField>
                 <asp:TemplateField HeaderText="Event Title" ItemStyle-Width="78%" ItemStyle-HorizontalAlign="Center">

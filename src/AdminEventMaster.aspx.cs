@@ -63,7 +63,7 @@ public partial class Admin_AdminEventMaster : System.Web.UI.Page, IEventsDetails
     protected void DeleteEventDetails(object sender, ImageClickEventArgs e)
     {
         ImageButton imgBtn = (ImageButton)sender;
-        EventID = Convert.ToInt32(imgBtn.Attributes["BannerID"].ToString());
+        EventID = Convert.ToInt32(imgBtn.Attributes["EventID"].ToString());
         _EDP.DeleteEvent();
         FillGrid();
     }
